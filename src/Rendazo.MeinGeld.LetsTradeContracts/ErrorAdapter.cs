@@ -1,33 +1,11 @@
 using System;
 using System.Windows;
 using System.Windows.Threading;
-using LT5Banking;
 using LT5Banking.Callback;
-using LT5Banking.Component;
-using LT5Banking.Interface.FinTs;
 using LT5Banking.Interface.GlobalAdapter;
-using LT5Banking.Interface.InvestmentFunds;
-using LT5Banking.Interface.SafeContent;
-using LT5Banking.Interface.VerifyLetsTrade;
-using LT5Banking.Interface.WhitelistPayment;
 using LT5Banking.Logging;
 using LT5Banking.Request;
-using LT5Banking.Request.AccountStatement;
-using LT5Banking.Request.Message;
-using LT5Banking.Request.MessageSigning;
 using LT5Banking.Response;
-using LT5Banking.Response.AccountStatement;
-using LT5Banking.Response.Message;
-using LT5Banking.Response.MessageSigning;
-using LT5Banking.Response.VerifyLetsTrade;
-using LT5Common;
-using LT5Common.Component.SafeContent;
-using LT5Common.Component.VerifyLetsTrade;
-using LT5Common.Generics;
-using LT5Common.Ioc.Services;
-using LT5Common.Utility;
-using LT5Payment.Component.Remitt;
-using LT5Payment.Interface.Remitt;
 using Rendazo.MeinGeld.LetsTrade.Contracts.LT5Types;
 
 namespace Rendazo.MeinGeld.LetsTrade.Contracts {

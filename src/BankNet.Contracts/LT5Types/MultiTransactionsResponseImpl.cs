@@ -4,7 +4,7 @@ using LT5Banking.Response;
 
 namespace Rendazo.MeinGeld.LetsTrade.Contracts.LT5Types
 {
-    public class MultiTransactionsResponseImpl : TransactionResponseBase, IMultiTransactionsResponse
+    public class MultiTransactionsResponseImpl : BaseResponseImpl, IMultiTransactionsResponse
     {
         #region IDisposable Members
 

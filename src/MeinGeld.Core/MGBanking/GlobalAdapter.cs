@@ -3,6 +3,7 @@ using System.Collections.Concurrent;
 using System.Globalization;
 using System.Text;
 using Rendazo.MeinGeld.LetsTrade.Constanten;
+using Rendazo.MeinGeld.JalreVik.Contracts.LT5Types;
 using Rendazo.MeinGeld.LetsTrade.Contracts.LT5Types;
 using Rendazo.MeinGeld.Services.LicenseAccess;
 using Rendazo.Utils.Classes;

@@ -1,0 +1,6 @@
+namespace Rendazo.MeinGeld.LetsTrade.Contracts.LT5Types.Update
+{
+    public class UpdateInf
+    {
+    }
+}

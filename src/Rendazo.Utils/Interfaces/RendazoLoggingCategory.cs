@@ -1,0 +1,8 @@
+namespace Rendazo.Utils.Interfaces
+{
+    public enum RendazoLoggingCategory
+    {
+        Debug,
+        Business
+    }
+}
