@@ -88,7 +88,7 @@ namespace Rendazo.MeinGeld.LetsTrade.Contracts
             {
                 try
                 {
-                    var ltDir = Path.Combine(Rendazo.Utils.Classes.Utils.GetExecutingDirectory(), string.Format(CultureInfo.InvariantCulture, @"{0}\", LtPath));
+                    var ltDir = Path.Combine(Rendazo.Utils.Classes.Utils.GetExecutingDirectory(), LtPath);
                     var ltTempFile = Path.GetRandomFileName();
                     var ltTempFileName = Path.Combine(ltDir, ltTempFile);
 
@@ -259,7 +259,7 @@ namespace Rendazo.MeinGeld.LetsTrade.Contracts
         /// <returns></returns>
         public static bool CheckLetsTradeVersion()
         {
-            string filePath = Path.Combine(Rendazo.Utils.Classes.Utils.GetExecutingDirectory(), string.Format(CultureInfo.InvariantCulture, @"{0}\{1}", LtPath, LtAssemblyName));
+            string filePath = Path.Combine(Rendazo.Utils.Classes.Utils.GetExecutingDirectory(), LtPath, LtAssemblyName);
             var ltFileVersionInfo = FileVersionInfo.GetVersionInfo(filePath);
             if(String.IsNullOrEmpty(ltFileVersionInfo.FileVersion))
                 return false;
