@@ -61,27 +61,38 @@ namespace Rendazo.MeinGeld.LetsTrade.Tests
         }
 
         [Fact]
-        public void Events_ReachTheProgram_AndAThrowingHandlerIsLogged()
+        public void Events_ReachTheProgram_OncePerHandler_AndAThrowingHandlerIsLogged()
         {
-            var pinQueried = false;
-            var techDbLoaded = false;
-            _adapter.QueryPin += args => pinQueried = true;
+            var pinQueries = 0;
+            var techDbLoads = 0;
+            _adapter.QueryPin += args => pinQueries++;
             _adapter.LoadTechDB += (out string techdb) =>
             {
-                techDbLoaded = true;
+                techDbLoads++;
                 techdb = "techdb";
                 return true;
             };
-            _adapter.QueryPin += args => throw new InvalidOperationException("Handler fehlgeschlagen");
+            _adapter.LoadTechDB += (out string techdb) =>
+            {
+                techdb = "techdb";
+                return true;
+            };
+            QueryPinDelegate throwing = args => throw new InvalidOperationException("Handler fehlgeschlagen");
+            _adapter.QueryPin += throwing;
 
             _adapter.InitContactStore();
             var contact = _adapter.Synchronize(null, out string message);
 
-            Assert.True(techDbLoaded);
-            Assert.True(pinQueried);
+            Assert.Equal(1, techDbLoads);
+            Assert.Equal(1, pinQueries);
             Assert.Contains("Handler fehlgeschlagen", _log.Text);
             Assert.Null(contact);
             Assert.StartsWith(BankingExceptionMessage, message);
+
+            // Der übrige Handler hört weiter, wenn einer sich abmeldet
+            _adapter.QueryPin -= throwing;
+            _adapter.Synchronize(null, out message);
+            Assert.Equal(2, pinQueries);
         }
 
         [Fact]

@@ -88,14 +88,14 @@ namespace Rendazo.MeinGeld.LetsTrade.Contracts
         {
             add
             {
-                _queryPin += value;
-                if (Adapter != null)
+                if (Adapter != null && _queryPin == null)
                     Adapter.QueryPin += OnQueryPin;
+                _queryPin += value;
             }
             remove
             {
                 _queryPin -= value;
-                if (Adapter != null)
+                if (Adapter != null && _queryPin == null)
                     Adapter.QueryPin -= OnQueryPin;
             }
         }
@@ -122,14 +122,14 @@ namespace Rendazo.MeinGeld.LetsTrade.Contracts
         {
             add
             {
-                _loadTechDB += value;
-                if (Adapter != null)
+                if (Adapter != null && _loadTechDB == null)
                     Adapter.LoadTechDB += OnLoadTechDB;
+                _loadTechDB += value;
             }
             remove
             {
                 _loadTechDB -= value;
-                if (Adapter != null)
+                if (Adapter != null && _loadTechDB == null)
                     Adapter.LoadTechDB -= OnLoadTechDB;
             }
         }
@@ -162,14 +162,14 @@ namespace Rendazo.MeinGeld.LetsTrade.Contracts
         {
             add
             {
-                _queryTan += value;
-                if (Adapter != null)
+                if (Adapter != null && _queryTan == null)
                     Adapter.QueryTan += OnQueryTan;
+                _queryTan += value;
             }
             remove
             {
                 _queryTan -= value;
-                if (Adapter != null)
+                if (Adapter != null && _queryTan == null)
                     Adapter.QueryTan -= OnQueryTan;
             }
         }
@@ -196,14 +196,14 @@ namespace Rendazo.MeinGeld.LetsTrade.Contracts
         {
             add
             {
-                _queryChipcard += value;
-                if (Adapter != null)
+                if (Adapter != null && _queryChipcard == null)
                     Adapter.QueryChipcard += OnQueryChipcard;
+                _queryChipcard += value;
             }
             remove
             {
                 _queryChipcard -= value;
-                if (Adapter != null)
+                if (Adapter != null && _queryChipcard == null)
                     Adapter.QueryChipcard -= OnQueryChipcard;
             }
         }
@@ -230,14 +230,14 @@ namespace Rendazo.MeinGeld.LetsTrade.Contracts
         {
             add
             {
-                _queryKeyFile += value;
-                if (Adapter != null)
+                if (Adapter != null && _queryKeyFile == null)
                     Adapter.QueryKeyFile += OnQueryKeyFile;
+                _queryKeyFile += value;
             }
             remove
             {
                 _queryKeyFile -= value;
-                if (Adapter != null)
+                if (Adapter != null && _queryKeyFile == null)
                     Adapter.QueryKeyFile -= OnQueryKeyFile;
             }
         }
@@ -264,14 +264,14 @@ namespace Rendazo.MeinGeld.LetsTrade.Contracts
         {
             add
             {
-                _queryNewPin += value;
-                if (Adapter != null)
+                if (Adapter != null && _queryNewPin == null)
                     Adapter.QueryNewPin += OnQueryNewPin;
+                _queryNewPin += value;
             }
             remove
             {
                 _queryNewPin -= value;
-                if (Adapter != null)
+                if (Adapter != null && _queryNewPin == null)
                     Adapter.QueryNewPin -= OnQueryNewPin;
             }
         }
@@ -298,14 +298,14 @@ namespace Rendazo.MeinGeld.LetsTrade.Contracts
         {
             add
             {
-                _queryAnswer += value;
-                if (Adapter != null)
+                if (Adapter != null && _queryAnswer == null)
                     Adapter.QueryAnswer += OnQueryAnswer;
+                _queryAnswer += value;
             }
             remove
             {
                 _queryAnswer -= value;
-                if (Adapter != null)
+                if (Adapter != null && _queryAnswer == null)
                     Adapter.QueryAnswer -= OnQueryAnswer;
             }
         }
@@ -332,14 +332,14 @@ namespace Rendazo.MeinGeld.LetsTrade.Contracts
         {
             add
             {
-                _newTanList += value;
-                if (Adapter != null)
+                if (Adapter != null && _newTanList == null)
                     Adapter.NewTanList += OnNewTanList;
+                _newTanList += value;
             }
             remove
             {
                 _newTanList -= value;
-                if (Adapter != null)
+                if (Adapter != null && _newTanList == null)
                     Adapter.NewTanList -= OnNewTanList;
             }
         }
@@ -366,14 +366,14 @@ namespace Rendazo.MeinGeld.LetsTrade.Contracts
         {
             add
             {
-                _proxyAuthentification += value;
-                if (Adapter != null)
+                if (Adapter != null && _proxyAuthentification == null)
                     Adapter.ProxyAuthentification += OnProxyAuthentification;
+                _proxyAuthentification += value;
             }
             remove
             {
                 _proxyAuthentification -= value;
-                if (Adapter != null)
+                if (Adapter != null && _proxyAuthentification == null)
                     Adapter.ProxyAuthentification -= OnProxyAuthentification;
             }
         }
@@ -402,14 +402,14 @@ namespace Rendazo.MeinGeld.LetsTrade.Contracts
         {
             add
             {
-                _chipcardContactSetup += value;
-                if (Adapter != null)
+                if (Adapter != null && _chipcardContactSetup == null)
                     Adapter.ChipcardContactSetup += OnChipcardContactSetup;
+                _chipcardContactSetup += value;
             }
             remove
             {
                 _chipcardContactSetup -= value;
-                if (Adapter != null)
+                if (Adapter != null && _chipcardContactSetup == null)
                     Adapter.ChipcardContactSetup -= OnChipcardContactSetup;
             }
         }
