@@ -62,12 +62,18 @@ namespace Rendazo.MeinGeld.LetsTrade.Tests
             Assert.Throws<ValueNullException>(() => new AccountMovementsResponseImpl(null));
         }
 
+        private sealed class DialogParameters : IDialogParameters
+        {
+        }
+
         [Fact]
         public void RetrieveIbanAndBicCreate_CopiesAndRefusesNull()
         {
+            var dialog = new DialogParameters();
             var copy = RetrieveIbanAndBicResponseImpl.Create(new RetrieveIbanAndBicResponseImpl
             {
-                IBAN = "DE89370400440532013000", BIC = "COBADEFFXXX", Success = true, Status = 3, Message = "m"
+                IBAN = "DE89370400440532013000", BIC = "COBADEFFXXX", Success = true, Status = 3, Message = "m",
+                DialogParameters = dialog
             });
 
             Assert.Equal("DE89370400440532013000", copy.IBAN);
@@ -75,6 +81,7 @@ namespace Rendazo.MeinGeld.LetsTrade.Tests
             Assert.True(copy.Success);
             Assert.Equal(3, copy.Status);
             Assert.Equal("m", copy.Message);
+            Assert.Same(dialog, copy.DialogParameters);
             Assert.Throws<ArgumentNullException>(() => RetrieveIbanAndBicResponseImpl.Create(null));
         }
 

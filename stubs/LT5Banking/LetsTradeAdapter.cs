@@ -434,6 +434,7 @@ namespace LT5Banking
         public IErrorReportReply ErrorReportReply { get; set; }
         public IBankInfo[] InfoList { get; set; }
         public string PreviousContactId { get; set; }
+        public IDialogParameters DialogParameters { get; set; }
 
         public void Dispose() { }
     }

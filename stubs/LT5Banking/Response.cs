@@ -148,7 +148,7 @@ namespace LT5Banking.Response
     {
     }
 
-    public interface IRetrieveIbanAndBicResponse : IBaseResponse
+    public interface IRetrieveIbanAndBicResponse : IBaseResponseNew
     {
         string BIC { get; }
         string IBAN { get; }

@@ -75,6 +75,7 @@ namespace Rendazo.MeinGeld.LetsTrade.Contracts.LT5Types
                 ErrorReportReply = response.ErrorReportReply,
                 InfoList = response.InfoList,
                 PreviousContactId = response.PreviousContactId,
+                DialogParameters = response.DialogParameters,
             };
         }
     }
