@@ -55,9 +55,9 @@ namespace Rendazo.MeinGeld.LetsTrade.Contracts
                 {601, 601}
             };
 
-        public static int GetMgAccountType(IAccountType ltAccessType)
+        public static int GetMgAccountType(IAccountType ltAccountType)
         {
-            if (ltAccessType == null)
+            if (ltAccountType == null)
             {
                 throw new ValueNullException();
             }
@@ -75,7 +75,7 @@ namespace Rendazo.MeinGeld.LetsTrade.Contracts
                 for (int i = 0; i < accountTypes.Count; i++)
                 {
                     IAccountType at = accountTypes[i];
-                    if (at.ID == ltAccessType.ID)
+                    if (at.ID == ltAccountType.ID)
                     {
                         foreach (KeyValuePair<int, int> kvp in _mappingDict)
                             if (kvp.Value == at.ID)
