@@ -10,9 +10,9 @@ namespace Rendazo.MeinGeld.Services.LetsTradeInterface
         public const string RCUR = "RCUR";
         public const string FNAL = "FNAL";
 
-        public static int GetIntValue(string dirDepTyp)
+        public static int GetIntValue(string dirDebTyp)
         {
-            switch (dirDepTyp)
+            switch (dirDebTyp)
             {
                 case FRST:
                     return (int) Constanten.DirDebType.Frst;
@@ -26,9 +26,9 @@ namespace Rendazo.MeinGeld.Services.LetsTradeInterface
                     return -1;
             }
         }
-        public static string GetStringValue(int dirDepTyp)
+        public static string GetStringValue(int dirDebTyp)
         {
-            switch (dirDepTyp)
+            switch (dirDebTyp)
             {
                 case (int) Constanten.DirDebType.Frst:
                     return FRST;
@@ -43,9 +43,9 @@ namespace Rendazo.MeinGeld.Services.LetsTradeInterface
             }
         }
 
-        public static string GetDescription(int dirDepTyp)
+        public static string GetDescription(int dirDebTyp)
         {
-            switch ((Constanten.DirDebType) dirDepTyp)
+            switch ((Constanten.DirDebType) dirDebTyp)
             {
                 case Constanten.DirDebType.Fnal:
                     return "Letztmalig";
