@@ -38,7 +38,7 @@ namespace Rendazo.MeinGeld.LetsTrade.Contracts
         /// </summary>
         public const string LtAssemblyName = "LT5Banking.dll";
         /// <summary>
-        /// Der Name von LT5COmmon.dll
+        /// Der Name von LT5Common.dll
         /// </summary>
         public const string LT5Common = "LT5Common.dll";
 
